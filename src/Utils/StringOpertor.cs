@@ -10,29 +10,32 @@ namespace Utils
         /// <param name="oldStr">原始字符串</param>
         /// <param name="maxLength">最大长度</param>
         /// <param name="endWith">结尾追加</param>
+        /// <param name="lastLength">截取长度</param>
         /// <returns>截取后的字符串</returns>
         public static string StringTruncat(string oldStr, int maxLength, string endWith, out int lastLength)
         {
             string k = @"[\u4e00-\u9fa5]";
-            int c = 0;
+            int c = maxLength;
             oldStr = System.Web.HttpUtility.HtmlEncode(oldStr);
             // 中文字符求截取长度
             Regex rx = new Regex(k);
             if (rx.IsMatch(oldStr))
             {
-                string newStr = "";
                 var collson = rx.Matches(oldStr);
-                foreach (var item in collson)
+                foreach (Match item in collson)
                 {
-                    c += 1;
-                    newStr += item.ToString();
+                    // 中文字符按两个长度计，放不下时从它截断
+                    if (item.Index >= c - 1)
+                    {
+                        c = System.Math.Min(c, item.Index);
+                        break;
+                    }
+                    c -= 1;
                 }
-                lastLength = c > 0 ? c : 0;
-                return newStr + endWith;
             }
 
             lastLength = c > 0 ? c : 0;
-            return oldStr;
+            return lastLength < oldStr.Length ? oldStr.Substring(0, lastLength) + endWith : oldStr;
         }
     }
 }

@@ -20,12 +20,15 @@ namespace Utils.Tests
         }
 
         [Fact]
-        public void StringTruncatKeepsChineseOrEncodes()
+        public void StringTruncatEncodesAndCuts()
         {
-            Assert.Equal("中文...", StringOpertor.StringTruncat("<b>中a文</b>", 10, "...", out int n));
-            Assert.Equal(2, n);
+            Assert.Equal("中文a...", StringOpertor.StringTruncat("中文abc", 5, "...", out int n));
+            Assert.Equal(3, n);
+            Assert.Equal("&lt;b&gt;...", StringOpertor.StringTruncat("<b>中a文</b>", 10, "...", out n));
+            Assert.Equal(9, n);
+            Assert.Equal("abc...", StringOpertor.StringTruncat("abcdef", 3, "...", out n));
             Assert.Equal("a&lt;b&gt;", StringOpertor.StringTruncat("a<b>", 10, "...", out n));
-            Assert.Equal(0, n);
+            Assert.Equal(10, n);
         }
 
         [Fact]
