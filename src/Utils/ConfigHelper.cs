@@ -21,8 +21,7 @@ namespace Utils
                 configPath = rootDir.Substring(0, index) + "/" + configFilePath;
             }
 
-            var builer = new ConfigurationBuilder().AddJsonFile(configPath, false, true);
-            _configuration = builer.Build();
+            _configuration = new ConfigurationBuilder().AddJsonFile(configPath, false, true).Build();
         }
 
         public static string GetValue(string key)
