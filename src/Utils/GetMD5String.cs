@@ -16,12 +16,12 @@ namespace Utils
             //1、创建MD5对象；
             MD5 md5 = MD5.Create();
             //2、把字符串转换成字节，md5是MD5哈希值,字符集是UTF-8
-            byte[] inputBytes = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
+            byte[] hashBytes = md5.ComputeHash(Encoding.UTF8.GetBytes(str));
             string str2 = "";
             //3、循环每一个字符相加
-            for (int i = 0; i < inputBytes.Length; i++)
+            for (int i = 0; i < hashBytes.Length; i++)
             {
-                str2 += inputBytes[i].ToString("X2");
+                str2 += hashBytes[i].ToString("X2");
             }
             return str2;
         }
