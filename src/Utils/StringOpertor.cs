@@ -21,8 +21,8 @@ namespace Utils
             Regex rx = new Regex(k);
             if (rx.IsMatch(oldStr))
             {
-                var collson = rx.Matches(oldStr);
-                foreach (Match item in collson)
+                var matches = rx.Matches(oldStr);
+                foreach (Match item in matches)
                 {
                     // 中文字符按两个长度计，放不下时从它截断
                     if (item.Index >= c - 1)
